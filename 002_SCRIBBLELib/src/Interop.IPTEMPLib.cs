@@ -425,4 +425,13 @@ namespace SCRIBBLELib {
         [DispId(282)]
         void QRWriterSave([MarshalAs(UnmanagedType.BStr)] string strFileName, [MarshalAs(UnmanagedType.BStr)] string strFileType, [MarshalAs(UnmanagedType.BStr)] string strValue, int ieccLevel, int iVersion, int iBorderWidth, [ComAliasName("stdole.OLE_COLOR")] uint clrFg, [ComAliasName("stdole.OLE_COLOR")] uint clrBg, double iScale);
     }
+    /// <summary>
+    /// Page rotations that RotateMultiPage and RotateMultiPageOnly take: clockwise by 90, 180 and
+    /// 270 degrees.
+    /// </summary>
+    public enum ROTATE_TYPE {
+        MRotate90FlipNone = 1,
+        MRotate180FlipNone = 2,
+        MRotate270FlipNone = 3,
+    }
 }
