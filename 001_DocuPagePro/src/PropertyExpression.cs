@@ -49,11 +49,11 @@ namespace DocuPagePro
 	{
 		private string expression;
 		/// <summary>
-		/// Group 1 takes the start of the text or one character that is not a backslash, so a brace
-		/// preceded by a backslash is never expanded; group 2 holds the braced text itself, braces
-		/// included.
+		/// Group 1 matches the start of the text or follows one character that is not a backslash,
+		/// without taking it, so a brace preceded by a backslash is never expanded and fields that
+		/// touch are all found; group 2 holds the braced text itself, braces included.
 		/// </summary>
-		static private Regex bracedRE = new Regex(@"(\A|[^\\])(\{[^\}]+\})");
+		static private Regex bracedRE = new Regex(@"(\A|(?<=[^\\]))(\{[^\}]+\})");
 		static private Regex fieldNameRE = new Regex(@"^(\w+)");
 		/// <summary>
 		/// Matches one ".name(args)" modifier; the argument list may be empty, a quoted string or a
