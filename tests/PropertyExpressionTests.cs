@@ -24,7 +24,14 @@ namespace DocuPagePro.Tests
 			{
 				partsConn.Open();
 				new OdbcCommand("CREATE TABLE Parts (Code TEXT, Kind TEXT, Name TEXT)", partsConn).ExecuteNonQuery();
-				new OdbcCommand("INSERT INTO Parts VALUES ('P-7', 'bolt', 'Bolt 7'), ('P-7', 'nut', 'Nut 7')", partsConn).ExecuteNonQuery();
+				foreach (string[] row in new[] { new[] { "bolt", "Bolt 7" }, new[] { "nut", "Nut 7" } })
+				{
+					OdbcCommand insert = new OdbcCommand("INSERT INTO Parts VALUES (?, ?, ?)", partsConn);
+					insert.Parameters.Add("@code", OdbcType.VarChar).Value = "P-7";
+					insert.Parameters.Add("@kind", OdbcType.VarChar).Value = row[0];
+					insert.Parameters.Add("@name", OdbcType.VarChar).Value = row[1];
+					insert.ExecuteNonQuery();
+				}
 			}
 
 			conn = new OdbcConnection("Driver=SQLite3;Database=" + Path.Combine(folder, "props.db"));
@@ -42,7 +49,8 @@ namespace DocuPagePro.Tests
 		private void Store(string property, string value, int isExpression, string expanded)
 		{
 			OdbcCommand insert = conn.CreateCommand();
-			insert.CommandText = "INSERT INTO [Mapped Properties to Load] VALUES ('a.pdf', ?, ?, ?, ?)";
+			insert.CommandText = "INSERT INTO [Mapped Properties to Load] VALUES (?, ?, ?, ?, ?)";
+			insert.Parameters.Add("@fileName", OdbcType.VarChar).Value = "a.pdf";
 			insert.Parameters.Add("@property", OdbcType.VarChar).Value = property;
 			insert.Parameters.Add("@value", OdbcType.VarChar).Value = value;
 			insert.Parameters.Add("@isExpression", OdbcType.Int).Value = isExpression;
