@@ -7,7 +7,6 @@ namespace SCRIBBLELib {
     using System.Collections.Generic;
     using System.Drawing;
     using System.Drawing.Imaging;
-    using System.Reflection;
     using System.Runtime.InteropServices;
     using System.Runtime.Remoting.Messaging;
     using System.Runtime.Remoting.Proxies;

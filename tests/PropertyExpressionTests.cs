@@ -43,7 +43,7 @@ namespace DocuPagePro.Tests
 			Store("Code", "{Title.left(3)}", 1, "ANN");
 			Store("PartNo", "P-7", 0, null);
 			Store("Kind", "nut", 0, null);
-			Store("Catalog", @"Driver=SQLite3;Database=" + parts, 0, null);
+			Store("Catalog", "Driver=SQLite3;Database=" + parts, 0, null);
 		}
 
 		private void Store(string property, string value, int isExpression, string expanded)
