@@ -323,7 +323,7 @@ namespace DocuPagePro
 							case "mid":
 								parms = modDetector.Match(modIndicator);
 								// The start position is zero-based: "ABCDEF".mid(1,3) gives "BCD",
-								// and "ABCDEF".mid(4,5) gives "EF".
+								// "ABCDEF".mid(4,5) gives "EF", and "ABCDEF".mid(6,2) gives "".
 								if (parms.Groups[3].Success)
 								{
 									idx1 = Int32.Parse(parms.Groups[2].Value);
@@ -338,6 +338,10 @@ namespace DocuPagePro
 										{
 											result = result.Substring(idx1);
 										}
+									}
+									else
+									{
+										result = "";
 									}
 								}
 								else
