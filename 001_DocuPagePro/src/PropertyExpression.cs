@@ -496,8 +496,8 @@ namespace DocuPagePro
 					}
 				}
 
-				// Process the results here to replace the text
-				original = original.Replace("{" + quantity + "}", result);
+				// Process the results here to replace the text; a copy preceded by a backslash stays as it is
+				original = Regex.Replace(original, @"(?<!\\)" + Regex.Escape("{" + quantity + "}"), match => result);
 
 				n = n.NextMatch();
 			}   // while
