@@ -9,7 +9,7 @@ namespace SCRIBBLELib {
     [Guid("C9460281-3EED-11D0-A647-00A0C91EF7B9")]
     [ComImport()]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibType(4112)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     public interface _DImageViewer {
         [DispId(83)]
         void Rotate90();
